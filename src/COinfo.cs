@@ -131,16 +131,12 @@ public class COinfo : MonoBehaviour {
     public static string[] MorbiusTheft_Effects_cool = new string[]{"COOLDOWN","45 SEC","42 SEC","39 SEC","36 SEC","32 SEC","29 SEC"}; 
     public static string[] MorbiusTheft_Effects_passive = new string[]{"5% MORE","10% MORE","15% MORE","20% MORE","25% MORE","33% MORE"}; 
 
-    /// <summary>
-    /// Index 2 reads "3305 M" while its neighbours step by 30; the value is shown exactly as
-    /// stored.
-    /// </summary>
-    public static string[] SheharaZane_Effects_range = new string[]{"COVERAGE","300 M","3305 M","360 M","390 M","420 M","450 M"}; 
+    public static string[] SheharaZane_Effects_range = new string[]{"COVERAGE","300 M","330 M","360 M","390 M","420 M","450 M"}; 
     public static string[] SheharaZane_Effects_duration = new string[]{"DURATION","6.5 SEC","7 SEC","7.5 SEC","8 SEC","8.5 SEC","9 SEC"}; 
     public static string[] SheharaZane_Effects_cool = new string[]{"COOLDOWN","30 SEC","28 SEC","26 SEC","24 SEC","22 SEC","20 SEC"}; 
     public static string[] SheharaZane_Effects_passive = new string[]{"5% MORE","10% MORE","20% MORE","30% MORE","40% MORE","50% MORE"}; 
 
-    public static string[] CassiusDecker_Effects_range = new string[]{"COVERAGE","300 M","3305 M","360 M","390 M","420 M","450 M"}; 
+    public static string[] CassiusDecker_Effects_range = new string[]{"COVERAGE","300 M","330 M","360 M","390 M","420 M","450 M"}; 
     public static string[] CassiusDecker_Effects_damagePercentage = new string[]{"DMG. FACTOR ","X 1.5","X 1.65","X 1.8","X 1.95","X 2.1","X 2.25"}; 
     public static string[] CassiusDecker_Effects_cool = new string[]{"COOLDOWN","20 SEC","19 SEC","17 SEC","16 SEC","14 SEC","13 SEC"}; 
     public static string[] CassiusDecker_Effects_passive = new string[]{"2.5%","5.00%","10.00%","15.00%","20.00%","25.00%"}; 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Globalization;
 
-public class CampaignHandlerDLC1 : MonoBehaviour
+public class CampaignHandlerDLC1 : CampaignHandler
 {
 	
 	private const int CAMPAIGN1_LEVEL_DIFF	= 23;
@@ -363,18 +363,18 @@ public class CampaignHandlerDLC1 : MonoBehaviour
 	{
 	}
 	
-	public bool isMapUnlocked
+	public override bool isMapUnlocked
 	{
 		get {return _isMapUnlocked;}
 		set {_isMapUnlocked = value;}
 	}
 	
-	public int GetCompletedLevel()
+	public override int GetCompletedLevel()
 	{
 		return LevelsCompleted;
 	}
 	
-	public void SetFocusedMap(int id)
+	public override void SetFocusedMap(int id)
 	{
 		FocusedMapID = id;
 	}
