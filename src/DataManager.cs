@@ -48,7 +48,10 @@ public class DataManager : MonoBehaviour
 	/// </summary>
 	private int[][] teams = new int[][]{ new int[]{-1,-1}, new int[]{-1,-1} };
 
-	private int[,] rigAttributes = new int[10, 6];
+	/// <summary>
+	/// The level of each rig's six RIG_ATTRIBUTES, one row per rig of CO_RIGinfo.
+	/// </summary>
+	private int[,] rigAttributes = new int[CO_RIGinfo.Rig_Attrs.GetLength(0), 6];
 	private HashSet<int> mapLockAnimationsPlayed = new HashSet<int>();
 	private HashSet<string> achievements = new HashSet<string>();
 
