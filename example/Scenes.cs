@@ -169,10 +169,10 @@ public static class Scenes
 			for(int level = 1; level <= 5; level++)
 			{
 				ItemAttrib button = Widget<ItemAttrib>("UpgradeBtn0" + level);
-				button.gameObject.AddComponent<UIButton>();
 				button.transform.parent = groupTransform;
 				button.UpgradeLevel = level;
 				button.Background = Widget<UISprite>("Background");
+				button.Background.color = button.gameObject.AddComponent<UIButton>().defaultColor = new Color(0.0859f,0.199f,0.43359f,1f);
 				room.AttribButtons[group * 5 + level - 1] = button;
 			}
 		}

@@ -54,15 +54,18 @@ public class ItemAttrib : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Puts back the unpurchased colour and clears the selection, so the next click on this button
-	/// counts as a first click again.
+	/// Puts back the colour that a selected button had before its selection and clears the
+	/// selection, so the next click on this button counts as a first click again.
 	/// </summary>
 	public void ResetButton()
 	{
-		Background.color = new Color(0.0859f,0.199f,0.43359f,1f);
-		btnAttribute.defaultColor = new Color(0.0859f,0.199f,0.43359f,1f);
-		btnAttribute.hover= new Color(0.0859f,0.199f,0.43359f,1f);
-		btnAttribute.pressed = new Color(0.0859f,0.199f,0.43359f,1f);		
+		if(Selected)
+		{
+			Background.color = previousColor;
+			btnAttribute.defaultColor = previousColor;
+			btnAttribute.hover= previousColor;
+			btnAttribute.pressed = previousColor;
+		}
 		Selected = false;
 	}
 	

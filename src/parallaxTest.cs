@@ -24,14 +24,15 @@ public class parallaxTest : MonoBehaviour {
 		initPosition 	= new Vector3(this.transform.localPosition.x, this.transform.localPosition.y, this.transform.localPosition.z);
 		prevPanelPos 	= panelTrfm.localPosition.x;
 		curPanelPos		= panelTrfm.localPosition.x;
-		// Read once; later changes to the spring's enabled state are not seen.
-		isInSpring		= panelTrfm.GetComponent<SpringPanel>().enabled;
 		
 	}
 	
 	// Update is called once per frame
 	void Update ()
 	{	
+		// The panel gets its spring only when it springs, and disables it when it rests.
+		SpringPanel spring	= panelTrfm.GetComponent<SpringPanel>();
+		isInSpring		= spring != null && spring.enabled;
 		// This always equals parallaxOffset: with the default 0.4 each step moves 0.4 units, or
 		// 0.6 while settling.
 		float posDiff	= curPanelPos - (curPanelPos - parallaxOffset);

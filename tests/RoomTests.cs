@@ -208,6 +208,17 @@ public class RoomTests
 		Assert.Equal(-0.4f, layer.transform.localPosition.x, 4);
 		Scroll(layer, 0f);
 		Assert.Equal(0f, layer.transform.localPosition.x, 4);
+		SpringPanel spring = layer.panelTrfm.GetComponent<SpringPanel>();
+		spring.enabled = false;
+		Scroll(layer, 10f);
+		Assert.Equal(0f, layer.transform.localPosition.x, 4);
+		spring.enabled = true;
+		Scroll(layer, 10f);
+		Assert.Equal(-0.4f, layer.transform.localPosition.x, 4);
+		layer.panelTrfm = new GameObject("PanelWithoutSpring").transform;
+		layer.gameObject.SendMessage("Start");
+		Scroll(layer, 20f);
+		Assert.Equal(-0.4f, layer.transform.localPosition.x, 4);
 	}
 
 	[Fact]
