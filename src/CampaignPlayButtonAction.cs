@@ -45,7 +45,7 @@ public class CampaignPlayButtonAction : MonoBehaviour
 			int id 			= int.Parse(other.name.Substring("Map_".Length, 2));
 	
 			// The first three maps are playable without unlocking the game.
-			if(id <= 3)
+			if(id <= MAX_FREE_LEVELS)
 			{
 				// A map is playable up to one past the completed count: with 2 completed, maps 1
 				// to 3 open.
