@@ -177,8 +177,6 @@ public class CampaignHandlerDLC1 : CampaignHandler
 				GameLockScreen.SetActive(true);
 		}
 		
-		int lastLevelOpened = _dataManager.LastLevelOpened;
-
 		NitrusValue.text = _dataManager.NitrousPerSlot.ToString();
 
 		Debug.Log(" LevelsCompleted : " + LevelsCompleted);
@@ -419,7 +417,6 @@ public class CampaignHandlerDLC1 : CampaignHandler
 			else
 			{
 				AudioManagerCampaign.current.AU_StartPlay();
-				string scene = "Level_#" 															+ FocusedMapID.ToString();
 				Debug.Log("FocusedMapID : " + FocusedMapID);
 				ApplicationManager.CurrentLevel														= FocusedMapID - 1;
 				ApplicationManager.current.dataManager.LastLevelOpened							= FocusedMapID - 1;
@@ -438,7 +435,6 @@ public class CampaignHandlerDLC1 : CampaignHandler
 	{
 		AudioManagerCampaign.current.AU_StartPlay();
 		int index =	int.Parse(btn.name.Substring("Play_Btn_".Length, 2));
-		string scene 															= "Level_#" 							+ index.ToString();
 		ApplicationManager.CurrentLevel											= index - 1;
 		ApplicationManager.current.dataManager.LastLevelOpened					= index-1;
 		ApplicationManager.NumerOfTeamsAllowed									= ApplicationManager.TeamsAllowedPerLevel[ApplicationManager.CurrentLevel];
@@ -499,7 +495,6 @@ public class CampaignHandlerDLC1 : CampaignHandler
 		
 		int index =	int.Parse(btn.name);
 		
-		string scene 															= "Level_#" 							+ btn.name;
 		ApplicationManager.CurrentLevel											= index - 1;
 		ApplicationManager.current.dataManager.LastLevelOpened					= index-1;
 		ApplicationManager.NumerOfTeamsAllowed									= ApplicationManager.TeamsAllowedPerLevel[ApplicationManager.CurrentLevel];

@@ -22,7 +22,6 @@ public class ChapterSelection : MonoBehaviour
 			// A level count of 0 with no unlock animation played means a first visit, so the intro
 			// cut scene plays first.
 			int nLevel = ApplicationManager.current.dataManager.LastLevelPlayed_OnSlot;
-			bool isCutSceneDone		= ApplicationManager.current.dataManager.isLastCutScenePlayed;
 			
 			if(nLevel == 0 && !ApplicationManager.current.dataManager.IsMapLockAnimationPlayed(nLevel))
 				Application.LoadLevel("CutScene00");

@@ -253,8 +253,7 @@ public class ItemAttrib : MonoBehaviour {
 				// displays it next.
 				rigController.ShowUpgradeAttribValues(title,"",CO_RIGinfo.Rig_Attrib_Costs[this.UpgradeLevel-1].ToString(),string.Empty);
 				
-				string statValue_FE = CO_RIGinfo.Rig_Attrib_Effect[RigRoomController.SelectedRigID,this.UpgradeLevel];
-				rigController.ShowFieldEffectStats(statValue_FE);
+				rigController.ShowFieldEffectStats(statValue);
 				
 				break;
 				
