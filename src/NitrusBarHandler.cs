@@ -37,7 +37,7 @@ public class NitrusBarHandler : MonoBehaviour {
 		// the full value shows a full bar, so the slider stays within 0 to 1.
 		if(currentNitrusValue>0 && fullNitrusValue>0){
 			if(currentNitrusValue < fullNitrusValue){
-				float value = (float)currentNitrusValue/(float)fullNitrusValue;
+				float value = (float)currentNitrusValue/fullNitrusValue;
 				slideBar.sliderValue = value;
 				if(overlayAnim!=null){
 					overlayAnim.InformNoAnimation(value);
@@ -70,7 +70,7 @@ public class NitrusBarHandler : MonoBehaviour {
 		// than the full amount. For example, a reduction of 20 from a full amount of 100 drains
 		// 0.2 of the bar over 0.4 s, at 0.5 per second.
 		if(fullNitrus>0 && reductionCount<=fullNitrus){
-			slidingValue =(float)reductionCount/(float)fullNitrus;
+			slidingValue =(float)reductionCount/fullNitrus;
 			currentSlidingValue = slideBar.sliderValue;
 		    duration = 0.4f;
 			elapseValue = 0;

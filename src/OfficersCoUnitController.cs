@@ -26,7 +26,7 @@ public class OfficersCoUnitController : MonoBehaviour {
 		
 		Background.color = new Color(0,0.329f,0.995f,1);	
 		// teamID starts at 0, but the badge counts from 1; teamID 0 is shown as "1".
-		UI_TeamNumber.text = ((teamID+1)).ToString();		
+		UI_TeamNumber.text = (teamID+1).ToString();		
 	}
 	
 	/// <summary>

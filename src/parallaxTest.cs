@@ -21,7 +21,7 @@ public class parallaxTest : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		initPosition 	= new Vector3(this.transform.localPosition.x, this.transform.localPosition.y, this.transform.localPosition.z);
+		initPosition 	= this.transform.localPosition;
 		prevPanelPos 	= panelTrfm.localPosition.x;
 		curPanelPos		= panelTrfm.localPosition.x;
 		
@@ -33,9 +33,6 @@ public class parallaxTest : MonoBehaviour {
 		// The panel gets its spring only when it springs, and disables it when it rests.
 		SpringPanel spring	= panelTrfm.GetComponent<SpringPanel>();
 		isInSpring		= spring != null && spring.enabled;
-		// This always equals parallaxOffset: with the default 0.4 each step moves 0.4 units, or
-		// 0.6 while settling.
-		float posDiff	= curPanelPos - (curPanelPos - parallaxOffset);
 		float x			= this.transform.localPosition.x;
 
 		if(isSettle)
@@ -43,17 +40,17 @@ public class parallaxTest : MonoBehaviour {
 
 			if(this.transform.localPosition.x > initPosition.x)
 			{
-				this.transform.localPosition =  new Vector3(x - (posDiff * 1.5f), this.transform.localPosition.y, this.transform.localPosition.z);
+				this.transform.localPosition =  new Vector3(x - (parallaxOffset * 1.5f), this.transform.localPosition.y, this.transform.localPosition.z);
 			}
 			else if(this.transform.localPosition.x < initPosition.x)
 			{
-				this.transform.localPosition =  new Vector3(x + (posDiff * 1.5f), this.transform.localPosition.y, this.transform.localPosition.z);
+				this.transform.localPosition =  new Vector3(x + (parallaxOffset * 1.5f), this.transform.localPosition.y, this.transform.localPosition.z);
 			}
 
 	
 			// Settling ends within one step of the start, so the layer cannot overshoot back and
 			// forth.
-			if(Vector3.Distance(this.transform.localPosition, initPosition)	< posDiff)
+			if(Vector3.Distance(this.transform.localPosition, initPosition)	< parallaxOffset)
 			{
 				isSettle = false;
 			}
@@ -79,13 +76,13 @@ public class parallaxTest : MonoBehaviour {
 			{
 				prevPanelPos = curPanelPos;
 				if(x <= max && x >= min)
-					this.transform.localPosition =  new Vector3(x - posDiff, this.transform.localPosition.y, this.transform.localPosition.z);
+					this.transform.localPosition =  new Vector3(x - parallaxOffset, this.transform.localPosition.y, this.transform.localPosition.z);
 			}
 			else if(curPanelPos < prevPanelPos && !isSettle)
 			{
 				prevPanelPos = curPanelPos;
-				if((x <= max && x >= min))
-					this.transform.localPosition =  new Vector3(x + posDiff, this.transform.localPosition.y, this.transform.localPosition.z); 
+				if(x <= max && x >= min)
+					this.transform.localPosition =  new Vector3(x + parallaxOffset, this.transform.localPosition.y, this.transform.localPosition.z); 
 			}
 			
 		}
