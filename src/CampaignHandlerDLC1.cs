@@ -393,17 +393,17 @@ public class CampaignHandlerDLC1 : CampaignHandler
 			ArkoSelected = false;
 			ShakthiSelected = false;
 
-			int[] team		= ApplicationManager.current.dataManager.GetTeamArray(ApplicationManager.HERO_TYPE.CO);
+			int[] coTeam		= ApplicationManager.current.dataManager.GetTeamArray(ApplicationManager.HERO_TYPE.CO);
 			for(int i = 0;	i < 2; i++)
 			{
-                if (team[i] == 1)
+                if (coTeam[i] == (int)COinfo.COGROUP.ARKO)
                     ArkoSelected = true;               
 			}
 
-			int[] team1		= ApplicationManager.current.dataManager.GetTeamArray(ApplicationManager.HERO_TYPE.RIGG);
+			int[] rigTeam		= ApplicationManager.current.dataManager.GetTeamArray(ApplicationManager.HERO_TYPE.RIGG);
 			for(int i = 0;	i < 2; i++)
 			{
-                if (team1[i] == 1)
+                if (rigTeam[i] == 1)
                     ShakthiSelected = true;               
 			}
          
