@@ -15,7 +15,6 @@ public class parallaxTest : MonoBehaviour {
 	private float prevPanelPos;
 	private float curPanelPos;
 	private Vector3 initPosition;
-	private bool isInSpring;
 	private bool isSettle;
 
 	// Use this for initialization
@@ -32,7 +31,7 @@ public class parallaxTest : MonoBehaviour {
 	{	
 		// The panel gets its spring only when it springs, and disables it when it rests.
 		SpringPanel spring	= panelTrfm.GetComponent<SpringPanel>();
-		isInSpring		= spring != null && spring.enabled;
+		bool isInSpring	= spring != null && spring.enabled;
 		float x			= this.transform.localPosition.x;
 
 		if(isSettle)
